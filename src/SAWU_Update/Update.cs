@@ -23,7 +23,6 @@ using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using System.Security.Policy;
 using SAWU_Update.Properties;
-using RJCodeAdvance.RJControls;
 using Newtonsoft.Json.Linq;
 using System.Text.Encodings.Web;
 using WinFormsTimer = System.Windows.Forms.Timer;
@@ -60,7 +59,7 @@ namespace SAWU_Update
             // empty.
             versionNumber = await latestVersionTask;
             string latestReleaseTag = versionNumber; // استخدام الإصدار الأحدث
-            _manifestUrl = $"https://github.com/evronex/stopwindowsupdates/releases/download/{latestReleaseTag}/update_manifest.json";
+            _manifestUrl = $"{Properties.Settings.Default.GitHubDownloadBaseUrl}/evronex/stopwindowsupdates/releases/download/{latestReleaseTag}/update_manifest.json";
 
         }
 
@@ -85,7 +84,7 @@ namespace SAWU_Update
                 {
                     System.Diagnostics.Debug.WriteLine($"GetLatestGitHubReleaseAsync: محاولة الحصول على https://api.github.com/repos/{owner}/{repo}/releases/latest");
 
-                    HttpResponseMessage response = await httpClient.GetAsync($"https://api.github.com/repos/{owner}/{repo}/releases/latest");
+                    HttpResponseMessage response = await httpClient.GetAsync($"{Properties.Settings.Default.GitHubApiBaseUrl}/repos/{owner}/{repo}/releases/latest");
 
                     System.Diagnostics.Debug.WriteLine($"GetLatestGitHubReleaseAsync: تم استلام الاستجابة، حالة النجاح: {response.IsSuccessStatusCode}");
 
@@ -150,20 +149,22 @@ namespace SAWU_Update
                 foreach (var file in updateInfo.Files)
                 {
                     // حقوق التحميل (0-80%)
-                    double baseProgress = (processedFiles / (double)totalFiles) * 100;
+                    double fileShare = 100.0 / totalFiles;
+                    double baseProgress = processedFiles * fileShare;
                     await DownloadFileAsync(file.DownloadUrl, file.Name,
                         progress =>
                         {
-                            // The file's own percent is scaled by 0.8 and added to its share of
-                            // completed files. With 4 files, the second starts at 25; halfway
-                            // through its download it reports 25 + 50 × 0.8 = 65.
-                            double fileProgress = progress * 0.8; // 80% from total progress
+                            // The file's own percent is scaled by 0.8 of the file's share and
+                            // added to the share of completed files. With 4 files, the second
+                            // starts at 25; halfway through its download it reports
+                            // 25 + 50 × 0.8 × 25 / 100 = 35.
+                            double fileProgress = progress * 0.8 * fileShare / 100; // 80% of the file's share
                             double totalProgress = baseProgress + fileProgress;
                             progressCallback(totalProgress, file.Name);
                         });
 
                     // التحقق المتأخر (80-95%)
-                    progressCallback(baseProgress + 80, $"Validating {file.Name}");
+                    progressCallback(baseProgress + 0.8 * fileShare, $"Validating {file.Name}");
                     // The hash is taken from the file at its final path, after the copy. A
                     // mismatch stops the loop, and files already copied stay in place.
                     if (!ValidateFileHash(file.Name, file.Hash))
@@ -379,7 +380,7 @@ namespace SAWU_Update
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("token", accessToken);
                 }
 
-                string apiUrl = $"https://api.github.com/repos/{GitHubRepoOwner}/{GitHubRepoName}/releases/latest";
+                string apiUrl = $"{Properties.Settings.Default.GitHubApiBaseUrl}/repos/{GitHubRepoOwner}/{GitHubRepoName}/releases/latest";
 
                 HttpResponseMessage response = await client.GetAsync(apiUrl);
                 response.EnsureSuccessStatusCode(); // تحقق من أن الاستجابة ناجحة
@@ -539,6 +540,95 @@ namespace SAWU_Update
         public string message { get; set; }
         public int filesProcessed { get; set; }
         public float elapsedTime { get; set; }
+    }
+
+    /// <summary>
+    /// The updater window: once shown it fills the changelog of the latest release, then runs the
+    /// update with the bar and the label following each file, and ends saying whether it
+    /// completed.
+    /// </summary>
+    public partial class Update : Form
+    {
+        #region data members*******************************************************************************************
+        private Label labelStatus;
+        private ProgressBar progressBarUpdate;
+        private TextBox textBoxChangeLog;
+        #endregion data members/////////////////////////////////////////////////////////////////////////////////////
+
+        public Update()
+        {
+            InitializeComponent();
+        }
+
+        #region methods************************************************************************
+        private async void Update_Shown(object sender, EventArgs e)
+        {
+            textBoxChangeLog.Text = await UpdateChecker.GetLatestReleaseChangeLog();
+
+            // The repository is public, so no access token is passed.
+            UpdateService updateService = new UpdateService(null);
+            await updateService.InitializeAsync();
+            bool completed = await updateService.PerformUpdateAsync((progress, fileName) =>
+            {
+                progressBarUpdate.Value = (int)progress;
+                labelStatus.Text = $"{fileName} ({progress:0}%)";
+            });
+
+            if (completed)
+            {
+                progressBarUpdate.Value = progressBarUpdate.Maximum;
+            }
+            labelStatus.Text = completed ? "Update completed." : "Update failed.";
+        }
+        #endregion methods///////////////////////////////////////////////////////////////////////////
+
+        #region building************************************************************************
+        private void InitializeComponent()
+        {
+            this.labelStatus = new System.Windows.Forms.Label();
+            this.progressBarUpdate = new System.Windows.Forms.ProgressBar();
+            this.textBoxChangeLog = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // labelStatus
+            // 
+            this.labelStatus.Location = new System.Drawing.Point(12, 9);
+            this.labelStatus.Name = "labelStatus";
+            this.labelStatus.Size = new System.Drawing.Size(560, 23);
+            this.labelStatus.Text = "Checking for updates...";
+            // 
+            // progressBarUpdate
+            // 
+            this.progressBarUpdate.Location = new System.Drawing.Point(12, 35);
+            this.progressBarUpdate.Maximum = 100;
+            this.progressBarUpdate.Name = "progressBarUpdate";
+            this.progressBarUpdate.Size = new System.Drawing.Size(560, 23);
+            // 
+            // textBoxChangeLog
+            // 
+            this.textBoxChangeLog.Location = new System.Drawing.Point(12, 67);
+            this.textBoxChangeLog.Multiline = true;
+            this.textBoxChangeLog.Name = "textBoxChangeLog";
+            this.textBoxChangeLog.ReadOnly = true;
+            this.textBoxChangeLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBoxChangeLog.Size = new System.Drawing.Size(560, 282);
+            // 
+            // Update
+            // 
+            this.ClientSize = new System.Drawing.Size(584, 361);
+            this.Controls.Add(this.labelStatus);
+            this.Controls.Add(this.progressBarUpdate);
+            this.Controls.Add(this.textBoxChangeLog);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "Update";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "SAWU Update";
+            this.Shown += new System.EventHandler(this.Update_Shown);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion building///////////////////////////////////////////////////////////////////////////
     }
 
     internal static class Program

@@ -426,9 +426,11 @@ namespace Stop_Automatic_Windows_Update
                                 switch (message.Type)
                                 {
                                     case "mouse.over":
+                                        ShowTooltipWithDelay(GetTooltipTextForControl(message.Target, message.JMessage), Cursor.Position);
                                         break;
 
                                     case "mouse.out":
+                                        HideCustomToolTip();
                                         break;
 
                                     case "button.click":

@@ -12,5 +12,23 @@ namespace SAWU_Update.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.github.com")]
+        public string GitHubApiBaseUrl {
+            get {
+                return ((string)(this["GitHubApiBaseUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://github.com")]
+        public string GitHubDownloadBaseUrl {
+            get {
+                return ((string)(this["GitHubDownloadBaseUrl"]));
+            }
+        }
     }
 }
