@@ -14,8 +14,8 @@ using Xunit;
 namespace SAWU_Update.Tests
 {
     /// <summary>
-    /// Loopback server at the address that the test App.config gives both GitHub settings; it
-    /// answers each path in Routes and 404 to anything else.
+    /// Loopback server at the address that UpdaterTests gives both GitHub settings; it answers
+    /// each path in Routes and 404 to anything else.
     /// </summary>
     internal sealed class LoopbackServer : IDisposable
     {
