@@ -55,8 +55,8 @@ namespace SAWU_Update
             Debug.WriteLine("WebViewUpdate_NavigationCompleted: بعد استدعاء GetLatestGitHubReleaseAsync، قبل الحصول على النتيجة");
 
             // On any failure the lookup returns the tag stored by an earlier call. That tag is
-            // null before the first success, which leaves the tag segment of the manifest URL
-            // empty.
+            // null before the first success, and PerformUpdateAsync then stops before fetching
+            // the manifest.
             versionNumber = await latestVersionTask;
             string latestReleaseTag = versionNumber; // استخدام الإصدار الأحدث
             _manifestUrl = $"{Properties.Settings.Default.GitHubDownloadBaseUrl}/evronex/stopwindowsupdates/releases/download/{latestReleaseTag}/update_manifest.json";
@@ -138,6 +138,10 @@ namespace SAWU_Update
             {
                 // InitializeAsync must have completed first so that _manifestUrl holds the release
                 // URL.
+                if (versionNumber == null)
+                {
+                    throw new Exception("The latest release could not be found.");
+                }
                 string manifestJson = await _httpClient.GetStringAsync(_manifestUrl);
                 UpdateInfo updateInfo = JsonConvert.DeserializeObject<UpdateInfo>(manifestJson);
 
@@ -151,7 +155,7 @@ namespace SAWU_Update
                     // حقوق التحميل (0-80%)
                     double fileShare = 100.0 / totalFiles;
                     double baseProgress = processedFiles * fileShare;
-                    await DownloadFileAsync(file.DownloadUrl, file.Name,
+                    await DownloadFileAsync(file.DownloadUrl, file.Name, file.Hash,
                         progress =>
                         {
                             // The file's own percent is scaled by 0.8 of the file's share and
@@ -165,8 +169,8 @@ namespace SAWU_Update
 
                     // التحقق المتأخر (80-95%)
                     progressCallback(baseProgress + 0.8 * fileShare, $"Validating {file.Name}");
-                    // The hash is taken from the file at its final path, after the copy. A
-                    // mismatch stops the loop, and files already copied stay in place.
+                    // The download was checked before the copy; this checks the file at its final
+                    // path. A mismatch stops the loop, and files already copied stay in place.
                     if (!ValidateFileHash(file.Name, file.Hash))
                     {
                         throw new Exception($"Hash validation failed for {file.Name}");
@@ -183,10 +187,11 @@ namespace SAWU_Update
             }
         }
 
-        private async Task DownloadFileAsync(string url, string fileName, Action<double> progress)
+        private async Task DownloadFileAsync(string url, string fileName, string expectedHash, Action<double> progress)
         {
-            // Network, IO and permission errors are shown here and not rethrown. The caller is not
-            // told and goes straight on to hash the file at the target path.
+            // Network, IO and permission errors are shown here and rethrown, so the caller stops
+            // the update.
+            string tempFilePath = null;
             try
             {
                 string targetPath = ResolveTargetPath(fileName);
@@ -196,13 +201,15 @@ namespace SAWU_Update
                 Directory.CreateDirectory(tempFolder);
                 // The download goes to a fresh GUID-named file, so the target is only overwritten
                 // after the whole body has been read.
-                string tempFilePath = Path.Combine(tempFolder, Guid.NewGuid().ToString() + ".tmp");
+                tempFilePath = Path.Combine(tempFolder, Guid.NewGuid().ToString() + ".tmp");
 
                 // تحميل الملف إلى المجلد المؤقت
                 using (var response = await _httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
                 using (var stream = await response.Content.ReadAsStreamAsync())
                 using (var fileStream = new FileStream(tempFilePath, FileMode.Create))
                 {
+                    // An error status such as 404 ends here, before its body can replace the file.
+                    response.EnsureSuccessStatusCode();
                     // When the server sends no Content-Length this is 0, and no per-file progress
                     // is reported for that file.
                     long totalBytes = response.Content.Headers.ContentLength ?? 0;
@@ -223,25 +230,42 @@ namespace SAWU_Update
                     }
                 }
 
+                // The download is checked before the copy, so a bad file never replaces the
+                // installed one.
+                if (!CalculateSHA256Hash(tempFilePath).Equals(expectedHash, StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new Exception($"Hash validation failed for {fileName}");
+                }
+
                 // التدوير إلى المسار النهائي
                 Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
 
                 // Overwrite is allowed because the file being updated normally already exists next
                 // to the program.
                 File.Copy(tempFilePath, targetPath, true);
-                File.Delete(tempFilePath);
             }
             catch (HttpRequestException ex)
             {
                 MessageBox.Show($"Network error: {ex.Message}\nURL: {url}");
+                throw;
             }
             catch (IOException ex)
             {
                 MessageBox.Show($"File system error: {ex.Message}\nPath: {Path.Combine(Path.GetTempPath(), "SAWU_Temp")}");
+                throw;
             }
             catch (UnauthorizedAccessException)
             {
                 MessageBox.Show("Permission denied. Please run the program as administrator.");
+                throw;
+            }
+            finally
+            {
+                // The temp file is deleted whether this file's update succeeded or failed.
+                if (tempFilePath != null)
+                {
+                    File.Delete(tempFilePath);
+                }
             }
         }
 

@@ -122,25 +122,35 @@ namespace SAWU_Update.Tests
         }
 
         [Theory]
-        [InlineData("hash")]
-        [InlineData("name")]
-        public void BadUpdateShowsTheFailureAndTheWindowSaysSo(string fault)
+        [InlineData("hash", 1)]
+        [InlineData("name", 1)]
+        [InlineData("status", 2)]
+        public void BadUpdateShowsTheFailureAndKeepsTheInstalledFile(string fault, int boxes)
         {
             string outsideName = "../sawu-outside-" + Guid.NewGuid().ToString("N") + ".txt";
+            Directory.CreateDirectory(Folder);
+            File.WriteAllText(Path.Combine(Folder, "notes.txt"), "Installed notes");
             using (LoopbackServer server = new LoopbackServer())
             {
-                if (fault == "hash")
-                {
-                    PublishRelease(server, (folderName + "/notes.txt", "Release notes", new string('0', 64)));
-                }
-                else
+                if (fault == "name")
                 {
                     PublishRelease(server, (outsideName, "Release notes", null));
                 }
+                else
+                {
+                    PublishRelease(server, (folderName + "/notes.txt", "Release notes", fault == "hash" ? new string('0', 64) : null));
+                }
+                if (fault == "status")
+                {
+                    // The file's download answers 404, shown as a network error before the
+                    // failure.
+                    server.Routes.Remove(DownloadPath + "files/0");
+                }
                 var result = RunUpdateWindow();
                 Assert.Equal("Update failed.", result.status);
-                Assert.Equal(1, result.boxes);
+                Assert.Equal(boxes, result.boxes);
             }
+            Assert.Equal("Installed notes", File.ReadAllText(Path.Combine(Folder, "notes.txt")));
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, outsideName)));
         }
 
