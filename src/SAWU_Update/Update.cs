@@ -171,7 +171,7 @@ namespace SAWU_Update
                     progressCallback(baseProgress + 0.8 * fileShare, $"Validating {file.Name}");
                     // The download was checked before the copy; this checks the file at its final
                     // path. A mismatch stops the loop, and files already copied stay in place.
-                    if (!ValidateFileHash(file.Name, file.Hash))
+                    if (!ValidateFileHash(ResolveTargetPath(file.Name), file.Hash))
                     {
                         throw new Exception($"Hash validation failed for {file.Name}");
                     }
@@ -232,7 +232,7 @@ namespace SAWU_Update
 
                 // The download is checked before the copy, so a bad file never replaces the
                 // installed one.
-                if (!CalculateSHA256Hash(tempFilePath).Equals(expectedHash, StringComparison.OrdinalIgnoreCase))
+                if (!ValidateFileHash(tempFilePath, expectedHash))
                 {
                     throw new Exception($"Hash validation failed for {fileName}");
                 }
@@ -269,9 +269,8 @@ namespace SAWU_Update
             }
         }
 
-        private bool ValidateFileHash(string fileName, string expectedHash)
+        private bool ValidateFileHash(string filePath, string expectedHash)
         {
-            string filePath = ResolveTargetPath(fileName);
             string actualHash = CalculateSHA256Hash(filePath);
             // The hash is compared case-insensitively, so the manifest may list it in upper- or
             // lower-case hex.
