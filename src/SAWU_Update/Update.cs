@@ -1,31 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SAWU_Update.Properties;
-using System.Net;
 using System.Diagnostics;
-using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using System.Diagnostics.Eventing.Reader;
-using System.Text.Json.Serialization;
-using System.Text.Json;
-using System.Data.SQLite;
-using System.Data.SqlClient;
-using Microsoft.Win32;
 
 using System.Net.Http;
-using System.Threading;
-using Microsoft.Web.WebView2.WinForms;
-using Microsoft.Web.WebView2.Core;
-using System.Security.Policy;
-using SAWU_Update.Properties;
 using Newtonsoft.Json.Linq;
-using System.Text.Encodings.Web;
-using WinFormsTimer = System.Windows.Forms.Timer;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 
