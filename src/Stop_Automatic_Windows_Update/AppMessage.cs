@@ -417,7 +417,7 @@ namespace Stop_Automatic_Windows_Update
                         if (type != "theme.Changed")
                         {
                             // تحويل JSON إلى كائن WebViewMessage
-                            WebViewMessage? message = JsonSerializer.Deserialize<WebViewMessage>(jsonString, jsonSerializerOptions);
+                            WebViewMessage message = JsonSerializer.Deserialize<WebViewMessage>(jsonString, jsonSerializerOptions);
                             if (message != null)
                             {
                                 string jMessageValue = message.JMessage ?? @"خاصية مفقودة";
@@ -526,7 +526,7 @@ namespace Stop_Automatic_Windows_Update
                         if (type != "theme.Changed")
                         {
                             // تحويل JSON إلى كائن WebViewMessage
-                            WebViewMessage? message = JsonSerializer.Deserialize<WebViewMessage>(jsonString, jsonSerializerOptions);
+                            WebViewMessage message = JsonSerializer.Deserialize<WebViewMessage>(jsonString, jsonSerializerOptions);
                             if (message != null)
                             {
                                 string jMessageValue = message.JMessage ?? @"خاصية مفقودة";
