@@ -23,18 +23,18 @@ namespace SAWU_Update
         /// </summary>
         private readonly HttpClient _httpClient;
         private string _manifestUrl;
-        private String versionNumber;
-        private String yourAccessToken;
+        private string versionNumber;
+        private string _accessToken;
 
         public UpdateService(string accessToken)
         {
-            yourAccessToken = accessToken;
+            _accessToken = accessToken;
             _httpClient = new HttpClient();
         }
 
         public async Task InitializeAsync()
         {
-            Task<string> latestVersionTask = GetLatestGitHubReleaseAsync("evronex", "stopwindowsupdates", yourAccessToken);
+            Task<string> latestVersionTask = GetLatestGitHubReleaseAsync("evronex", "stopwindowsupdates", _accessToken);
             Debug.WriteLine("WebViewUpdate_NavigationCompleted: بعد استدعاء GetLatestGitHubReleaseAsync، قبل الحصول على النتيجة");
 
             // On any failure the lookup returns the tag stored by an earlier call. That tag is
