@@ -199,7 +199,7 @@ namespace Stop_Automatic_Windows_Update
         }
 
         // دالة لعرض الـ Tooltip داخل الفورم
-        private void ShowCustomToolTip(string message, Point mousePosition2)
+        private void ShowCustomToolTip(string message, Point mousePosition)
         {
             // Empty text shows nothing and leaves isTooltipVisible unchanged.
             if (string.IsNullOrEmpty(message))
@@ -212,7 +212,7 @@ namespace Stop_Automatic_Windows_Update
             tip.SetToolTip(this, message);
             // The position is taken as screen coordinates and moved 15 px down so the tip sits
             // below the cursor; it disappears on its own after 3000 ms.
-            tip.Show(message, this, this.PointToClient(new Point(mousePosition2.X, mousePosition2.Y + 15)), 3000);
+            tip.Show(message, this, this.PointToClient(new Point(mousePosition.X, mousePosition.Y + 15)), 3000);
 
             // This flag stays true after the 3 s auto-hide until HideCustomToolTip resets it, so
             // ShowTooltipWithDelay keeps only storing text until then.
@@ -606,7 +606,7 @@ namespace Stop_Automatic_Windows_Update
         private void MsgBox_ResizeEnd(object sender, EventArgs e)
         {
         }
-        private void UserControl1_MouseDown(object sender, MouseEventArgs e)
+        private void AppMessage_MouseDown(object sender, MouseEventArgs e)
         {
             // تأكد من أن زر الفأرة هو الزر الأيسر
             if (e.Button == MouseButtons.Left)
@@ -701,7 +701,7 @@ namespace Stop_Automatic_Windows_Update
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UserControl1_MouseDown);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AppMessage_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.webViewMsgBack)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.webViewMsgBody)).EndInit();
             this.ResumeLayout(false);
