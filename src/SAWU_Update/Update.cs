@@ -392,9 +392,7 @@ namespace SAWU_Update
                 response.EnsureSuccessStatusCode(); // تحقق من أن الاستجابة ناجحة
 
                 string jsonString = await response.Content.ReadAsStringAsync();
-                JObject releaseInfo = JObject.Parse(jsonString);
-
-                return releaseInfo;
+                return JObject.Parse(jsonString);
             }
         }
 

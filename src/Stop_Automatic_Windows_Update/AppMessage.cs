@@ -76,8 +76,7 @@ namespace Stop_Automatic_Windows_Update
             InitializeWebViewMsgBodyAsync();
 
             WinAPI.AnimateWindow(Handle, 45, 16);
-            var s = new Core.DropShadow();
-            s.ApplyShadows(this, 1);
+            new DropShadow().ApplyShadows(this, 1);
         }
         private void InitializeItems()
         {
