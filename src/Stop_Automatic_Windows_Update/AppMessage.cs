@@ -257,7 +257,7 @@ namespace Stop_Automatic_Windows_Update
             await webViewMsgBody.CoreWebView2.ExecuteScriptAsync("window.addEventListener('contextmenu', window => {window.preventDefault();});");
             webViewMsgBody.CoreWebView2.AddWebResourceRequestedFilter("*", CoreWebView2WebResourceContext.All);
 
-            webViewMsgBody.CoreWebView2.NavigationCompleted += WebViewMsgBody_NavigationCompletedAsync;
+            webViewMsgBody.CoreWebView2.NavigationCompleted += WebViewMsgBody_NavigationCompleted;
             webViewMsgBody.CoreWebView2.WebMessageReceived += WebViewMsgBody_WebMessageReceived;
 
             // Source is set last so the NavigationCompleted handler is in place before the page
@@ -374,7 +374,7 @@ namespace Stop_Automatic_Windows_Update
         {
             return JsonSerializer.Serialize(value ?? "");
         }
-        private void WebViewMsgBody_NavigationCompletedAsync(object sender, CoreWebView2NavigationCompletedEventArgs e)
+        private void WebViewMsgBody_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {
             if (e.IsSuccess)
             {
@@ -483,13 +483,13 @@ namespace Stop_Automatic_Windows_Update
         {
             await webViewMsgBack.EnsureCoreWebView2Async();
 
-            webViewMsgBack.CoreWebView2.NavigationCompleted += WebViewMsgBack_NavigationCompletedAsync;
+            webViewMsgBack.CoreWebView2.NavigationCompleted += WebViewMsgBack_NavigationCompleted;
             webViewMsgBack.CoreWebView2.WebMessageReceived += WebViewMsgBack_WebMessageReceived;
 
             webViewMsgBack.Source = new Uri(webViewMsgBackUrl);
 
         }
-        private void WebViewMsgBack_NavigationCompletedAsync(object sender, CoreWebView2NavigationCompletedEventArgs e)
+        private void WebViewMsgBack_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {
             if (e.IsSuccess)
             {
