@@ -132,11 +132,11 @@ namespace SAWU_Update
                 // skips the loop and returns true.
                 int totalFiles = updateInfo.Files.Count;
                 int processedFiles = 0;
+                double fileShare = 100.0 / totalFiles;
 
                 foreach (var file in updateInfo.Files)
                 {
                     // حقوق التحميل (0-80%)
-                    double fileShare = 100.0 / totalFiles;
                     double baseProgress = processedFiles * fileShare;
                     await DownloadFileAsync(file.DownloadUrl, file.Name, file.Hash,
                         progress =>
